@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+/// <summary>
+/// The inspector saves the member's position, so reordering changes saved choices.
+/// </summary>
+[Serializable]
+public enum TweakMode34
+{
+    Basic,
+    Complex,
+}
